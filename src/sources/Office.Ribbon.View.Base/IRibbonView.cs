@@ -1,0 +1,6 @@
+namespace JalvoNix.Office.Ribbon
+{
+    public interface IRibbonView
+    {
+    }
+}

@@ -1,0 +1,7 @@
+namespace JalvoNix.Office.Ribbon
+{
+    public class RibbonToggleButton : RibbonButton
+    {
+        public bool IsPressed { get; set; }
+    }
+}
