@@ -96,7 +96,7 @@ namespace JalvoNix.Office.Ribbon
             if (Model.Items.ContainsKey(control.Id))
             {
                 (Model.Items[control.Id] as RibbonToggleButton).IsPressed = pressed;
-                ((RibbonButton)(Model.Items[control.Id] as RibbonToggleButton)).Action();
+                (Model.Items[control.Id] as RibbonToggleButton).Action();
             }
         }
 
